@@ -1,0 +1,8 @@
+namespace LorleNo.Protocol
+{
+    public enum ServiceState
+    {
+        Normal,
+        NoService
+    }
+}

@@ -1,0 +1,12 @@
+namespace LorleNo
+{
+    public enum RebuildState
+    { 
+        Success,
+        Pending,
+        Downding,
+        Noservice,
+        Failed,
+        Disconnect
+    }
+}
