@@ -18,7 +18,7 @@ namespace LorleNo.Util
                 foreach (NetworkInterface adapter in adapters)
                 {
                     //判断当前网络接口是否以太网，并且是否为第一个以太网
-                    if (adapter.NetworkInterfaceType == NetworkInterfaceType.Ethernet && adapter == adapters[0])
+                    if (adapter.NetworkInterfaceType == NetworkInterfaceType.Ethernet)
                     {
                         //开始获取IP地址信息
                         foreach (UnicastIPAddressInformation ip in adapter.GetIPProperties().UnicastAddresses)
