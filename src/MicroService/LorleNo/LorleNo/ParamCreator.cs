@@ -9,7 +9,7 @@ namespace LorleNo
         public static MCPRParam CreateMCPRParam(RebuildQuery query)
         { 
             MCPRParam param = new MCPRParam();
-            param.MessageType = "GetOrthMPRImage";
+            param.MessageType = ExternalMessageType.GetMCPRImage;
             if (!string.IsNullOrEmpty(query.KeyPoint) && query.KeyPoint != "undefined")
             {
                 param.KeyPoints = new List<FloatKeyPoint>();
